@@ -5,6 +5,31 @@ using System.Runtime.InteropServices;
 
 namespace PortAPILib
 {
+	public interface CoSiDevice
+	{
+	}
+
+	[ComImport]
+	[TypeLibType(4288)]
+	[Guid("2933BF84-7B36-11D2-B20E-00C04F983E60")]
+	public interface IXMLDOMCharacterData : IXMLDOMNode
+	{
+	}
+
+	[ComImport]
+	[TypeLibType(4288)]
+	[Guid("2933BF80-7B36-11D2-B20E-00C04F983E60")]
+	public interface IXMLDOMNode
+	{
+	}
+
+	[ComImport]
+	[TypeLibType(4288)]
+	[Guid("2933BF82-7B36-11D2-B20E-00C04F983E60")]
+	public interface IXMLDOMNodeList
+	{
+	}
+
 	[ComImport]
 	[TypeLibType(4288)]
 	[Guid("2933BF87-7B36-11D2-B20E-00C04F983E60")]
@@ -35,7 +60,7 @@ namespace PortAPILib
 
 		[DispId(4)]
 		[ComAliasName("PortAPILib.DOMNodeType")]
-		DOMNodeType nodeType
+		tagDOMNodeType nodeType
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[DispId(4)]
