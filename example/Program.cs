@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using PortAPILib.Stubs;
 
 namespace PortAPILib.Example
@@ -31,6 +32,19 @@ namespace PortAPILib.Example
 			((_ISiDeviceEvents)sink).OnOpenedDeviceRemoved(device);
 			((_ISiDeviceEvents)sink).OnDeviceRemoved("USB\\VID_10C4");
 			((_ISiLoaderEvents)sink).OnChangeProgress(1.0, "Verify");
+
+			var document = new XmlDocument();
+			document.LoadXml(args.Length > 0 ? args[0] : "<port>COM3 8N1</port>");
+			IXMLDOMText text = new XmlDomText((XmlText)document.DocumentElement.FirstChild);
+			Console.WriteLine($"{text.nodeName} {text.nodeType} \"{text.data}\" length {text.length}");
+			text.appendData(" 115200");
+			text.insertData(0, "port=");
+			text.replaceData(0, 4, "PORT");
+			Console.WriteLine($"edited: \"{text.data}\", first part \"{text.substringData(0, 4)}\"");
+			text.deleteData(0, 5);
+			IXMLDOMText rest = text.splitText(text.data.IndexOf(' '));
+			Console.WriteLine($"split: \"{text.data}\" and \"{rest.data}\"");
+			Console.WriteLine(document.OuterXml);
 		}
 	}
 }
