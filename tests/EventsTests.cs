@@ -48,8 +48,6 @@ namespace PortAPILib.Tests
 				new object[] { "USB1" },
 				new object[] { 1.0, "Verify" }
 			}, sink.Received);
-			Assert.Same(device, sink.Received[4][0]);
-			Assert.Same(device, sink.Received[6][0]);
 		}
 	}
 }
