@@ -35,7 +35,13 @@ namespace PortAPILib.Example
 
 			var document = new XmlDocument();
 			document.LoadXml(args.Length > 0 ? args[0] : "<port>COM3 8N1</port>");
-			IXMLDOMText text = new XmlDomText((XmlText)document.DocumentElement.FirstChild);
+			if (document.DocumentElement.FirstChild is not XmlText node)
+			{
+				Console.Error.WriteLine("The root element must start with text, as in <port>COM3 8N1</port>.");
+				Environment.ExitCode = 1;
+				return;
+			}
+			IXMLDOMText text = new XmlDomText(node);
 			Console.WriteLine($"{text.nodeName} {text.nodeType} \"{text.data}\" length {text.length}");
 			text.appendData(" 115200");
 			text.insertData(0, "port=");
