@@ -10,28 +10,28 @@ namespace PortAPILib
 	}
 
 	[ComImport]
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("2933BF84-7B36-11D2-B20E-00C04F983E60")]
 	public interface IXMLDOMCharacterData : IXMLDOMNode
 	{
 	}
 
 	[ComImport]
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("2933BF80-7B36-11D2-B20E-00C04F983E60")]
 	public interface IXMLDOMNode
 	{
 	}
 
 	[ComImport]
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("2933BF82-7B36-11D2-B20E-00C04F983E60")]
 	public interface IXMLDOMNodeList
 	{
 	}
 
 	[ComImport]
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("2933BF87-7B36-11D2-B20E-00C04F983E60")]
 	public interface IXMLDOMText : IXMLDOMCharacterData
 	{
@@ -372,8 +372,8 @@ namespace PortAPILib
 
 	[ComImport]
 	[Guid("95C21666-348C-4CAA-AD80-3BA9D864E066")]
-	[TypeLibType(4096)]
-	[InterfaceType(2)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _I1WireEvents
 	{
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
@@ -385,9 +385,9 @@ namespace PortAPILib
 	public delegate void _I1WireEvents_OnDevicePresentEventHandler([MarshalAs(UnmanagedType.Struct)] object deviceID);
 
 	[ComImport]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("524BD39E-FE37-4C64-81CC-69A4C3281C7B")]
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface _IComPortEvents
 	{
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
@@ -399,8 +399,8 @@ namespace PortAPILib
 	public delegate void _IComPortEvents_OnDataReceivedEventHandler([MarshalAs(UnmanagedType.Struct)] object data, uint separatorSequenceIndex, bool timeoutFlag, double timestamp);
 
 	[ComImport]
-	[TypeLibType(4096)]
-	[InterfaceType(2)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("A54C658B-CCFC-434C-89E6-B33990DC3477")]
 	public interface _IELM327Events
 	{
@@ -414,8 +414,8 @@ namespace PortAPILib
 
 	[ComImport]
 	[Guid("0DA79CED-77D4-4ACB-87DD-A0F81B3EE9F0")]
-	[TypeLibType(4096)]
-	[InterfaceType(2)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _ISiDeviceEvents
 	{
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
@@ -456,8 +456,8 @@ namespace PortAPILib
 
 	[ComImport]
 	[Guid("205319FA-00C4-4425-9CEB-77F2DA50499A")]
-	[TypeLibType(4096)]
-	[InterfaceType(2)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _ISiLoaderEvents
 	{
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
